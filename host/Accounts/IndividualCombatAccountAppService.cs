@@ -16,7 +16,7 @@ public class IndividualCombatAccountAppService(IndividualCombatDbContext db) : I
     [HttpGet("{id}")]
     public async Task<IndividualCombatAccountDto> GetAsync(Guid id)
     {
-        return await db.Accounts.SingleAsync(account => account.Id == id);
+        return await FindAsync(id);
     }
 
     [HttpGet]
@@ -48,7 +48,7 @@ public class IndividualCombatAccountAppService(IndividualCombatDbContext db) : I
     [HttpPut("{id}")]
     public async Task<IndividualCombatAccountDto> UpdateAsync(Guid id, [FromBody] UpdateIndividualCombatAccountDto input)
     {
-        var account = await db.Accounts.SingleAsync(a => a.Id == id);
+        var account = await FindAsync(id);
         db.Entry(account).CurrentValues.SetValues(input);
         account.LastModificationTime = DateTime.Now;
         await db.SaveChangesAsync();
@@ -58,9 +58,14 @@ public class IndividualCombatAccountAppService(IndividualCombatDbContext db) : I
     [HttpDelete("{id}")]
     public async Task DeleteAsync(Guid id)
     {
-        var account = await db.Accounts.SingleAsync(a => a.Id == id);
+        var account = await FindAsync(id);
         account.IsDeleted = true;
         account.DeletionTime = DateTime.Now;
         await db.SaveChangesAsync();
+    }
+
+    private Task<IndividualCombatAccount> FindAsync(Guid id)
+    {
+        return db.Accounts.SingleAsync(account => account.Id == id);
     }
 }
